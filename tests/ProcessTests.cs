@@ -59,4 +59,26 @@ public class ProcessTests
             Assert.Equal(-4, Topla("http://localhost:50002/Matematik/Cebir.svc", -7, 3));
         }
     }
+
+    [Fact]
+    public void ClientGetsTheSumThroughTheRouter()
+    {
+        using (Host("BackEndService1"))
+        using (Host("BackEndService2"))
+        using (Host("RouterService"))
+        using (RunningProgram client = new RunningProgram("HttpClient1"))
+            Assert.Equal("9", client.FirstLine);
+    }
+
+    [Fact]
+    public void RouterAlternatesAndSurvivesADownBackEnd()
+    {
+        using (Host("BackEndService2"))
+        using (Host("RouterService"))
+        {
+            Assert.Equal(9, Topla(Router, 4, 5));
+            Assert.Throws<FaultException>(() => Topla(Router, 4, 5));
+            Assert.Equal(9, Topla(Router, 4, 5));
+        }
+    }
 }

@@ -41,7 +41,11 @@ namespace RouterLib
                 dengeSayaci++;
 
                 channel.Open();
-                reply = channel.Request(msg);
+                // Mono sends to the message's own To (the router) and copies its HTTP headers, and
+                // the reply is read again after it is written: readdress, drop them, buffer it.
+                msg.Headers.To = channel.RemoteAddress.Uri;
+                msg.Properties.Remove(HttpRequestMessageProperty.Name);
+                reply = channel.Request(msg).CreateBufferedCopy(int.MaxValue).CreateMessage();
                 channel.Close();
             }
             catch (System.Exception)
