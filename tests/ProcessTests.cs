@@ -77,7 +77,9 @@ public class ProcessTests
         using (Host("RouterService"))
         {
             Assert.Equal(9, Topla(Router, 4, 5));
-            Assert.Throws<FaultException>(() => Topla(Router, 4, 5));
+            // The back end's own failure reaches the client as the service's fault, not a null reply.
+            FaultException fault = Assert.Throws<FaultException>(() => Topla(Router, 4, 5));
+            Assert.Equal("InternalServiceFault", fault.Code.Name);
             Assert.Equal(9, Topla(Router, 4, 5));
         }
     }

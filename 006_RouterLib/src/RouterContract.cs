@@ -1,6 +1,7 @@
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using System.Threading;
 
 namespace RouterLib
 {
@@ -34,11 +35,9 @@ namespace RouterLib
             {
                 // Starting at 1, the first call goes to port 50002, the second to 50001, and so on
                 // alternately.
-                if (dengeSayaci % 2 == 0)
+                if (Interlocked.Increment(ref dengeSayaci) % 2 != 0)
                     channel = fabrika.CreateChannel(adres1);
                 else channel = fabrika.CreateChannel(adres2);
-
-                dengeSayaci++;
 
                 channel.Open();
                 // Mono sends to the message's own To (the router) and copies its HTTP headers, and
@@ -49,7 +48,11 @@ namespace RouterLib
                 channel.Close();
             }
             catch (System.Exception)
-            { }
+            {
+                if (channel != null)
+                    channel.Abort();
+                throw;
+            }
             return reply;
         }
     }
