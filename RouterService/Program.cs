@@ -7,15 +7,15 @@ namespace RouterService
     {
         static void Main(string[] args)
         {
-            ServiceHost osh = new ServiceHost(typeof(RouterLib.RouterContract));
+            ServiceHost host = new ServiceHost(typeof(RouterLib.RouterContract));
             // Open reads endpoints from the config file; it throws if none are configured or the
             // address is in use.
-            osh.Open();
+            host.Open();
             Console.WriteLine("Yönlendirici servis dinlemede\nÇıkmak için bir tuşa basınız");
             // The prompt says any key, but ReadLine waits for Enter; the service stays open until
             // then.
             Console.ReadLine();
-            osh.Close();
+            host.Close();
         }
     }
 }
